@@ -9,6 +9,9 @@ public class AppConfigHandler : IDisposable
 {
     protected AppConfigConfiguration m_appCfgConfigu;
 
+    /// <summary>Application name that every setting of this class is stored under.</summary>
+    private const string APP_NAME = "AppConfigHandler";
+
     /// <summary> 架構類別啟始</summary>
     public AppConfigHandler()
     {
@@ -26,10 +29,11 @@ public class AppConfigHandler : IDisposable
     {
         get
         {
-            return null;
+            return GetSettingValue(APP_NAME, nameof(IQGoingUserDicEditorSecurityVersion));
         }
         set
         {
+            SetSettingValue(APP_NAME, nameof(IQGoingUserDicEditorSecurityVersion), value);
         }
     }
 
@@ -37,10 +41,11 @@ public class AppConfigHandler : IDisposable
     {
         get
         {
-            return true;
+            return bool.TryParse(GetSettingValue(APP_NAME, nameof(IsAdvertisement), bool.TrueString), out bool value) ? value : true;
         }
         set
         {
+            SetSettingValue(APP_NAME, nameof(IsAdvertisement), value.ToString());
         }
     }
 
@@ -48,10 +53,11 @@ public class AppConfigHandler : IDisposable
     {
         get
         {
-            return true;
+            return bool.TryParse(GetSettingValue(APP_NAME, nameof(IsLivestream), bool.TrueString), out bool value) ? value : true;
         }
         set
         {
+            SetSettingValue(APP_NAME, nameof(IsLivestream), value.ToString());
         }
     }
 
@@ -59,10 +65,11 @@ public class AppConfigHandler : IDisposable
     {
         get
         {
-            return true;
+            return bool.TryParse(GetSettingValue(APP_NAME, nameof(IsAutoLiveUpdate), bool.TrueString), out bool value) ? value : true;
         }
         set
         {
+            SetSettingValue(APP_NAME, nameof(IsAutoLiveUpdate), value.ToString());
         }
     }
 
@@ -73,10 +80,11 @@ public class AppConfigHandler : IDisposable
     {
         get
         {
-            return true;
+            return bool.TryParse(GetSettingValue(APP_NAME, nameof(IsAutoHotWordUpdate), bool.TrueString), out bool value) ? value : true;
         }
         set
         {
+            SetSettingValue(APP_NAME, nameof(IsAutoHotWordUpdate), value.ToString());
         }
     }
 
@@ -87,10 +95,11 @@ public class AppConfigHandler : IDisposable
     {
         get
         {
-            return null;
+            return GetSettingValue(APP_NAME, nameof(LocalHotWordVersion));
         }
         set
         {
+            SetSettingValue(APP_NAME, nameof(LocalHotWordVersion), value);
         }
     }
 
@@ -98,10 +107,11 @@ public class AppConfigHandler : IDisposable
     {
         get
         {
-            return null;
+            return GetSettingValue(APP_NAME, nameof(AppearanceName));
         }
         set
         {
+            SetSettingValue(APP_NAME, nameof(AppearanceName), value);
         }
     }
 
@@ -109,10 +119,11 @@ public class AppConfigHandler : IDisposable
     {
         get
         {
-            return null;
+            return GetSettingValue(APP_NAME, nameof(AppearanceValue));
         }
         set
         {
+            SetSettingValue(APP_NAME, nameof(AppearanceValue), value);
         }
     }
 
@@ -120,10 +131,11 @@ public class AppConfigHandler : IDisposable
     {
         get
         {
-            return null;
+            return GetSettingValue(APP_NAME, nameof(AppearanceInfo));
         }
         set
         {
+            SetSettingValue(APP_NAME, nameof(AppearanceInfo), value);
         }
     }
 
@@ -131,21 +143,31 @@ public class AppConfigHandler : IDisposable
     /// Saves changed settings to the configuration file and returns whether that succeeded.
     /// </summary>
     public bool SaveSetting()
-    { return true; }
+    {
+        try
+        {
+            m_appCfgConfigu.Save();
+            return true;
+        }
+        catch (Exception)
+        {
+            return false;
+        }
+    }
 
     /// <param name="appName">應用程式名稱</param>
     /// <param name="dataName">資料名稱</param>
     private string GetSettingValue(string appName, string dataName)
-    { return null; }
+    { return m_appCfgConfigu.GetAppData(appName, dataName); }
 
     /// <param name="appName">應用程式名稱</param>
     /// <param name="dataName">資料名稱</param>
     private string GetSettingValue(string appName, string dataName, string defaultValue)
-    { return null; }
+    { return m_appCfgConfigu.GetAppData(appName, dataName, defaultValue); }
 
     /// <param name="appName">應用程式名稱</param>
     /// <param name="dataName">資料名稱</param>
     /// <param name="dataValue">要寫入給定參數的值</param>
     private void SetSettingValue(string appName, string dataName, string dataValue)
-    { }
+    { m_appCfgConfigu.SetAppData(appName, dataName, dataValue); }
 }

@@ -30,27 +30,27 @@ public class NApLog : IDisposable
 
     public Logger Logger
     {
-        get { return null; }
+        get { return this.NApLogger; }
     }
 
     public Logger LoggerUnhandleException
     {
-        get { return null; }
+        get { return this.NApLogUnhandleException; }
     }
 
     public Logger LoggerException
     {
-        get { return null; }
+        get { return this.NApLogException; }
     }
 
     public Logger LoggerQI
     {
-        get { return null; }
+        get { return this.NApLogQI; }
     }
 
     public Logger LoggerRestException
     {
-        get { return null; }
+        get { return this.NApLogRestException; }
     }
 
     /// <summary>
@@ -70,7 +70,7 @@ public class NApLog : IDisposable
         Version version = Assembly.GetExecutingAssembly().GetName().Version;
 
         // 主要log工具(其他exception不會進來，而是程式必須想辦法主動catch)
-        AsyncTargetWrapper loggerTarget = LogManager.Configuration.FindLoggerRule("GoingMultilingualInputMethodEditor.Logger").Targets[1] as AsyncTargetWrapper;
+        AsyncTargetWrapper loggerTarget = LogManager.Configuration.FindRuleByName("GoingMultilingualInputMethodEditor.Logger").Targets[1] as AsyncTargetWrapper;
         ((FileTarget)loggerTarget.WrappedTarget).FileName = Path.Combine(
             this.GetProfileFolder(),
             "Logs/NApLog-Logger-@DATE-@VERSION.log"
@@ -81,7 +81,7 @@ public class NApLog : IDisposable
         );
 
         // 未捕獲的Exception：不是主動將程式中的exception catch住之後才產生的log，而是要透過捕獲邊界例外才會被catch行為所記錄。
-        AsyncTargetWrapper unhandleExceptionTarget = LogManager.Configuration.FindLoggerRule("GoingMultilingualInputMethodEditor.LoggerUnhandleException").Targets[1] as AsyncTargetWrapper;
+        AsyncTargetWrapper unhandleExceptionTarget = LogManager.Configuration.FindRuleByName("GoingMultilingualInputMethodEditor.LoggerUnhandleException").Targets[1] as AsyncTargetWrapper;
         ((FileTarget)unhandleExceptionTarget.WrappedTarget).FileName = Path.Combine(
             this.GetProfileFolder(),
             "Logs/NApLog-LoggerUnhandleException-@DATE-@VERSION.log"
@@ -92,7 +92,7 @@ public class NApLog : IDisposable
         );
 
         // 透過try catch捕獲到的exception
-        AsyncTargetWrapper exceptionTarget = LogManager.Configuration.FindLoggerRule("GoingMultilingualInputMethodEditor.LoggerException").Targets[1] as AsyncTargetWrapper;
+        AsyncTargetWrapper exceptionTarget = LogManager.Configuration.FindRuleByName("GoingMultilingualInputMethodEditor.LoggerException").Targets[1] as AsyncTargetWrapper;
         ((FileTarget)exceptionTarget.WrappedTarget).FileName = Path.Combine(
             this.GetProfileFolder(),
             "Logs/NApLog-LoggerException-@DATE-@VERSION.log"
@@ -103,7 +103,7 @@ public class NApLog : IDisposable
         );
 
         // 透過QI捕獲到的exception
-        AsyncTargetWrapper qiTarget = LogManager.Configuration.FindLoggerRule("GoingMultilingualInputMethodEditor.LoggerQI").Targets[1] as AsyncTargetWrapper;
+        AsyncTargetWrapper qiTarget = LogManager.Configuration.FindRuleByName("GoingMultilingualInputMethodEditor.LoggerQI").Targets[1] as AsyncTargetWrapper;
         ((FileTarget)qiTarget.WrappedTarget).FileName = Path.Combine(
             this.GetProfileFolder(),
             "Logs/NApLog-LoggerQI-@DATE-@VERSION.log"
@@ -114,7 +114,7 @@ public class NApLog : IDisposable
         );
 
         // service 回傳 exception
-        AsyncTargetWrapper restExceptionTarget = LogManager.Configuration.FindLoggerRule("GoingMultilingualInputMethodEditor.LoggerQI").Targets[1] as AsyncTargetWrapper;
+        AsyncTargetWrapper restExceptionTarget = LogManager.Configuration.FindRuleByName("GoingMultilingualInputMethodEditor.LoggerRestException").Targets[1] as AsyncTargetWrapper;
         ((FileTarget)restExceptionTarget.WrappedTarget).FileName = Path.Combine(
             this.GetProfileFolder(),
             "Logs/NApLog-LoggerRestException-@DATE-@VERSION.log"
@@ -130,7 +130,7 @@ public class NApLog : IDisposable
     /// </summary>
     protected virtual string GetProfileFolder()
     {
-        return null;
+        return Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
     }
 
     private void CreateNLogRowCode()
@@ -139,5 +139,6 @@ public class NApLog : IDisposable
 
     public void Dispose()
     {
+        LogManager.Flush();
     }
 }

@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using System.Xml;
 
 namespace CyroZo
@@ -13,6 +15,7 @@ namespace CyroZo
         /// Static, so every instance reads and writes the same configuration path.
         /// </summary>
         protected static string m_configPath = string.Empty;
+        private static AppConfigConfiguration s_instance;
 
         /// <summary>
         /// Protected so callers go through Instance(); the file is loaded at construction time.
@@ -24,50 +27,112 @@ namespace CyroZo
 
         public static AppConfigConfiguration Instance()
         {
-            return null;
+            if (s_instance == null)
+            {
+                s_instance = new AppConfigConfiguration();
+            }
+            return s_instance;
         }
 
         private void LoadFile()
         {
+            if (string.IsNullOrEmpty(m_configPath))
+            {
+                m_configPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "AppConfig.xml");
+            }
+            if (File.Exists(m_configPath))
+            {
+                xmlDoc.Load(m_configPath);
+            }
+            else
+            {
+                xmlDoc.AppendChild(xmlDoc.CreateElement("AppConfig"));
+            }
+        }
+
+        /// <summary>
+        /// Finds the child element of parent whose name attribute is name, or null.
+        /// </summary>
+        private static XmlElement FindNode(XmlNode parent, string name)
+        {
+            foreach (XmlNode node in parent.ChildNodes)
+            {
+                XmlElement element = node as XmlElement;
+                if (element != null && element.GetAttribute("name") == name)
+                {
+                    return element;
+                }
+            }
+            return null;
         }
 
         /// <param name="appName">應用程式名稱</param>
         /// <param name="dataName">資料名稱</param>
         public void SetAppData(string appName, string dataName, string dataValue)
         {
+            if (!ApplicationExists(appName))
+            {
+                InitAppNode(appName);
+            }
+            XmlElement appNode = FindNode(xmlDoc.DocumentElement, appName);
+            XmlElement dataNode = FindNode(appNode, dataName);
+            if (dataNode == null)
+            {
+                dataNode = xmlDoc.CreateElement("Data");
+                dataNode.SetAttribute("name", dataName);
+                appNode.AppendChild(dataNode);
+            }
+            dataNode.SetAttribute("value", dataValue);
         }
 
         /// <param name="appName">應用程式名稱</param>
         /// <param name="dataName">資料名稱</param>
         public string GetAppData(string appName, string dataName)
         {
-            return null;
+            return GetAppData(appName, dataName, null);
         }
 
         /// <param name="appName">應用程式名稱</param>
         /// <param name="dataName">資料名稱</param>
         public string GetAppData(string appName, string dataName, string defaultValue)
         {
-            return null;
+            XmlElement appNode = FindNode(xmlDoc.DocumentElement, appName);
+            XmlElement dataNode = appNode == null ? null : FindNode(appNode, dataName);
+            return dataNode == null ? defaultValue : dataNode.GetAttribute("value");
         }
 
         /// <param name="appName">應用程式名稱</param>
         public void DelAppData(string appName)
         {
+            XmlElement appNode = FindNode(xmlDoc.DocumentElement, appName);
+            if (appNode != null)
+            {
+                xmlDoc.DocumentElement.RemoveChild(appNode);
+            }
         }
 
         /// <param name="appName">應用程式名稱</param>
         /// <param name="dataName">資料名稱</param>
         public void DelAppData(string appName, string dataName)
         {
+            XmlElement appNode = FindNode(xmlDoc.DocumentElement, appName);
+            XmlElement dataNode = appNode == null ? null : FindNode(appNode, dataName);
+            if (dataNode != null)
+            {
+                appNode.RemoveChild(dataNode);
+            }
         }
 
         public void DelAllData()
         {
+            xmlDoc.DocumentElement.RemoveAll();
         }
 
         private void InitAppNode(string appName)
         {
+            XmlElement appNode = xmlDoc.CreateElement("Application");
+            appNode.SetAttribute("name", appName);
+            xmlDoc.DocumentElement.AppendChild(appNode);
         }
 
         /// <summary>
@@ -75,7 +140,7 @@ namespace CyroZo
         /// </summary>
         public bool ApplicationExists(string moduleName)
         {
-            return true;
+            return FindNode(xmlDoc.DocumentElement, moduleName) != null;
         }
 
         /// <summary>
@@ -83,6 +148,7 @@ namespace CyroZo
         /// </summary>
         public void Save()
         {
+            xmlDoc.Save(m_configPath);
         }
     }
 

@@ -26,6 +26,15 @@ internal class UiGuard
 		}
 	}
 
+	public static void InitManagedUI()
+	{
+		lock (syncRoot)
+		{
+			UiThread = Thread.CurrentThread;
+			Initialized = true;
+		}
+	}
+
 	public UiGuard()
 	{
 	}
