@@ -21,5 +21,11 @@ public class ImeUiManagerTests
 		Assert.Null(manager.GetNotifyController());
 		Assert.Null(manager.GetStatusForm());
 		Assert.Null(manager.GetCandidateFormController());
+
+		manager.CloseAll();
+		ImeUiManager next = ImeUiManager.GetInstance();
+		Assert.NotSame(manager, next);
+		Assert.NotNull(next.GetStatusForm());
+		next.CloseAll();
 	}
 }

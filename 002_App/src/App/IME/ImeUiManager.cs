@@ -65,12 +65,12 @@ internal class ImeUiManager
 
 	public void CloseAll()
 	{
-		// All four windows are closed before any is disposed. A second CloseAll throws, since the
-		// fields are nulled below.
-		compRichForm.Close();
-		notifyController.Close();
-		statusForm.Close();
-		candidateFormController.Close();
+		// All four windows are closed before any is disposed. A second CloseAll finds the fields
+		// nulled below and closes nothing.
+		compRichForm?.Close();
+		notifyController?.Close();
+		statusForm?.Close();
+		candidateFormController?.Close();
 		((IDisposable)compRichForm)?.Dispose();
 		((IDisposable)notifyController)?.Dispose();
 		((IDisposable)statusForm)?.Dispose();
@@ -79,8 +79,13 @@ internal class ImeUiManager
 		notifyController = null;
 		statusForm = null;
 		candidateFormController = null;
-		// instance is kept, so GetInstance then returns this manager with null windows.
-		instanceCreated = false;
+		// instance is dropped, so GetInstance then builds a manager with new windows; a manager
+		// closed before leaves a newer one in place.
+		if (instance == this)
+		{
+			instance = null;
+			instanceCreated = false;
+		}
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
