@@ -1,6 +1,6 @@
 using System;
 using System.IO;
-using CyroZo;
+using Configuration;
 using Xunit;
 
 // One class, so that these tests, which share AppConfigConfiguration's instance and path, run in turn.

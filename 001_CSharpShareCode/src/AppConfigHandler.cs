@@ -1,4 +1,4 @@
-using CyroZo;
+using Configuration;
 using System;
 
 /// <summary>

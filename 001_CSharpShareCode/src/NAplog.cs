@@ -7,7 +7,7 @@ using NLog.Layouts;
 using NLog.Targets;
 using NLog.Targets.Wrappers;
 
-using CyroZo;
+using Configuration;
 
 /// <summary>
 /// Wraps five NLog loggers: general, unhandled exceptions, caught exceptions, QI and service

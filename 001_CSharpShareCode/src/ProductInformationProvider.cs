@@ -1,4 +1,4 @@
-using CyroZo;
+using Configuration;
 
 /// <summary>
 /// Static access to the stored user email.

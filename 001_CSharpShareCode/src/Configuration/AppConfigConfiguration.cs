@@ -2,7 +2,7 @@ using System;
 using System.IO;
 using System.Xml;
 
-namespace CyroZo
+namespace Configuration
 {
     /// <summary>
     /// XML backed settings kept under application and data names, with one shared instance taken
