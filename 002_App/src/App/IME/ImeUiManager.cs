@@ -2,7 +2,7 @@ using System;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using GOForms;
-using Y9kncT;
+using App.Threading;
 
 namespace App.IME;
 

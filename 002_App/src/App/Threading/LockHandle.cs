@@ -1,7 +1,7 @@
 using System;
 using System.Threading;
 
-namespace Y9kncT;
+namespace App.Threading;
 
 /// <summary>
 /// Holds the lock on the object given to the constructor until it is disposed.
