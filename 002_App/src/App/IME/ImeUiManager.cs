@@ -1,4 +1,3 @@
-using System;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using GOForms;
@@ -71,10 +70,10 @@ internal class ImeUiManager
 		notifyController?.Close();
 		statusForm?.Close();
 		candidateFormController?.Close();
-		((IDisposable)compRichForm)?.Dispose();
-		((IDisposable)notifyController)?.Dispose();
-		((IDisposable)statusForm)?.Dispose();
-		((IDisposable)candidateFormController)?.Dispose();
+		compRichForm?.Dispose();
+		notifyController?.Dispose();
+		statusForm?.Dispose();
+		candidateFormController?.Dispose();
 		compRichForm = null;
 		notifyController = null;
 		statusForm = null;
