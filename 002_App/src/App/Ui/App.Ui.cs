@@ -34,8 +34,4 @@ internal class UiGuard
 			Initialized = true;
 		}
 	}
-
-	public UiGuard()
-	{
-	}
 }
