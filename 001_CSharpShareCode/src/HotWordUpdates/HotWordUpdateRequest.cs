@@ -11,7 +11,7 @@ namespace HotWordUpdates
         SocialNetworkService.HotWordUpdateServiceResponse
     >
     {
-        private DZdSoXF8ClKUP3M1QK m_ErrorDelegate;
+        private ErrorInfoDelegate m_ErrorDelegate;
 
         /// <summary>
         /// apiName picks the settings node that holds the service address and protocol.
@@ -21,7 +21,7 @@ namespace HotWordUpdates
         {
         }
 
-        public override DZdSoXF8ClKUP3M1QK ErrorDelegate
+        public override ErrorInfoDelegate ErrorDelegate
         {
             get
             {

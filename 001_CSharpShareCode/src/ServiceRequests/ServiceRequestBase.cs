@@ -34,9 +34,9 @@ namespace ServiceRequests
         /// Default scheme; the constructor overwrites it with the configured "Protocol" value.
         /// </summary>
         private string m_protocolType = "http://";
-        private DZdSoXF8ClKUP3M1QK m_ErrorDelegate;
+        private ErrorInfoDelegate m_ErrorDelegate;
 
-        public virtual DZdSoXF8ClKUP3M1QK ErrorDelegate
+        public virtual ErrorInfoDelegate ErrorDelegate
         {
             get
             {
@@ -89,7 +89,7 @@ namespace ServiceRequests
             this.m_protocolType = tmpAppConfig.GetAppData(s_ApiURL, "Protocol");
         }
 
-        protected void LogError(DZdSoXF8ClKUP3M1QK targetDelegate, U result)
+        protected void LogError(ErrorInfoDelegate targetDelegate, U result)
         {
         }
 
