@@ -20,13 +20,13 @@ namespace std
         [SpecialName]
         public unsafe static void CopyFrom(NativeBuffer* target, NativeBuffer* source)
         {
-            Module1.pp(target, source);
+            Module1.CopyNativeBuffer(target, source);
         }
 
         [SpecialName]
         public unsafe static void Release(NativeBuffer* target)
         {
-            Module1.pq(target);
+            Module1.ReleaseNativeBuffer(target);
         }
     }
 }
